@@ -1,8 +1,6 @@
 using TCG.Model;
 using UnityEngine;
 using TCG.Audio;
-using TCG.Bl.View;
-using BitStrap;
 using TCG.Properties;
 
 namespace TCG.Controller {

@@ -1,23 +1,9 @@
 using System;
-using Bearded.Utilities;
 using TCG.Model;
 using TCG.Properties;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using TCG.Db;
-using DG.Tweening;
-using GameCanvas.Prime4;
-using Bearded.Utilities.Math;
 using TCG.Audio;
-using Random = UnityEngine.Random;
-using TCG.Util.DataModels;
-using BitStrap;
-using TCG.Rest;
-using TCG.TwMap.DataModels;
 using System.Xml.Serialization;
-using TCG.Bl.Achievements.Model;
-using SharedLogic;
-using Quadaria.Util.Logger;
 
 namespace TCG.Controller {
     /// <summary>

@@ -1,0 +1,33 @@
+namespace TCG.CardPacks
+{
+    public enum CardPackType
+    {
+        Bronze,
+        Silver,
+        Gold,
+        Platinum,
+        Titanium,
+        EnduranceBronze,
+        EnduranceSilver,
+        EnduranceGold,
+        EndurancePlatinum,
+        Free,
+        Tutorial1,
+        Tutorial2,
+        Custom,
+        Victories,
+        Feline,
+        CoinPack1,
+        CoinPack2,
+        CoinPack3,
+        CoinPack4,
+        CoinPack5,
+        CoinPack6,
+        CoinPack7,
+        CoinPack8,
+        CoinPack9,
+        CoinPack10,
+        CoinPack11,
+        CoinPack12
+    }
+}

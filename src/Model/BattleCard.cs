@@ -1,0 +1,6 @@
+namespace TCG.Model {
+    public class BattleCard {
+        public int Attack { get; set; }
+        public float AttackDurationInSeconds { get; set; }
+    }
+}

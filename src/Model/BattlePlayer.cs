@@ -1,0 +1,4 @@
+namespace TCG.Model {
+    public class BattlePlayer {
+    }
+}
