@@ -98,7 +98,7 @@ namespace TCG {
         /// Starts at x 177 and is 335 wide, so it reaches the right edge at 512 and spans the full
         /// height.
         /// </summary>
-        public static readonly Rect CardFullpriteRect = new Rect(177f, 0f, 335f, 512f);
+        public static readonly Rect CardFullSpriteRect = new Rect(177f, 0f, 335f, 512f);
 
         public static readonly string StoreId = Assets.Scripts.TCG.AppData.StoreId;
         /// <summary>
