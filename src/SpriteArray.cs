@@ -32,7 +32,7 @@ namespace TCG
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			return ((IEnumerable<Sprite>)sprites).GetEnumerator();
+			return sprites.GetEnumerator();
 		}
     }
 }
